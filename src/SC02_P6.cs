@@ -103,6 +103,7 @@ namespace Obdalin.Forms
 			if (disposing && components != null)
 			{
 				components.Dispose();
+				pcFrm.Dispose();
 			}
 			base.Dispose(disposing);
 		}

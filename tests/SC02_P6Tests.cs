@@ -50,14 +50,17 @@ public class SC02_P6Tests
 		Form main = new Form { IsMdiContainer = true };
 		main.Show();
 		int dialogs = 0;
+		CONfrm shown = null;
 		for (int i = 0; i < 2; i++)
 		{
-			Answer(f => { dialogs++; f.Close(); });
+			Answer(f => { dialogs++; shown = f; f.Close(); });
 			new SC02P6CallForm().InstanceForm(main, "sc02_p6");
 		}
 		new SC02P6CallForm().InstanceForm(main, "SC02_P5");
 		Assert.Equal(2, dialogs);
 		Assert.Equal(2, main.MdiChildren.OfType<SC02_P6>().Count());
+		main.ActiveMdiChild.Close();
+		Assert.True(shown.IsDisposed);
 	}
 
 	[Fact]
