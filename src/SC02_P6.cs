@@ -91,7 +91,7 @@ namespace Obdalin.Forms
 		}
 
 		//窗体加载时就强制加载条件录入窗体
-		private void SC02_P4_Load(object sender, System.EventArgs e)
+		private void SC02_P6_Load(object sender, System.EventArgs e)
 		{
 		    // The conditions dialog opens modally on load, so the grid stays empty until a query
 		    // is run.
@@ -163,7 +163,7 @@ namespace Obdalin.Forms
 			this.Controls.Add(this.funButtons1);
 			this.Name = "SC02_P6";
 			this.Text = "生产实绩查询(汇总)";
-			this.Load += new System.EventHandler(this.SC02_P4_Load);
+			this.Load += new System.EventHandler(this.SC02_P6_Load);
 			this.dataSC02_P3H.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.grdData)).EndInit();
 			this.ResumeLayout(false);
